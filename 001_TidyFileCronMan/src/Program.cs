@@ -1,0 +1,19 @@
+namespace TidyFileCronMan
+{
+    internal static class Program
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // To customize application configuration such as set high DPI settings or default font,
+            // see https://aka.ms/applicationconfiguration.
+            ApplicationConfiguration.Initialize();
+            // Form1's constructor handles /install and /uninstall itself and returns before
+            // building any controls.
+            Application.Run(new Form1());
+        }
+    }
+}

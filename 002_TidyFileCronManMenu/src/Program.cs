@@ -1,0 +1,18 @@
+namespace TidyFileCronManMenu
+{
+    using System;
+    using System.Windows.Forms;
+
+    internal static class Program
+    {
+        /// <summary>
+        /// Windows Forms needs a single-threaded apartment for its COM-based controls and dialogs.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            ApplicationConfiguration.Initialize();
+            Application.Run(new Form1());
+        }
+    }
+}
