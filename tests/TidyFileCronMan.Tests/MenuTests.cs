@@ -56,25 +56,26 @@ public class MenuTests
         Host.Reset(null);
         using (Form1 form = Start(File1))
         {
-            DateTime today = DateTime.Today;
-            var steps = new (string Handler, DateTime Expected)[]
+            var steps = new (string Handler, Func<DateTime, DateTime> Move)[]
             {
-                ("linkLabelP1d_LinkClicked", today.AddDays(1)),
-                ("linkLabelP1w_LinkClicked", today.AddDays(8)),
-                ("linkLabelP1m_LinkClicked", today.AddDays(8).AddMonths(1)),
-                ("linkLabelM1m_LinkClicked", today.AddDays(8).AddMonths(1).AddMonths(-1)),
-                ("linkLabelM1w_LinkClicked", today.AddDays(8).AddMonths(1).AddMonths(-1).AddDays(-7)),
-                ("linkLabelM1d_LinkClicked", today.AddDays(8).AddMonths(1).AddMonths(-1).AddDays(-8)),
-                ("linkLabelToday_LinkClicked", today),
+                ("linkLabelP1d_LinkClicked", d => d.AddDays(1)),
+                ("linkLabelP1w_LinkClicked", d => d.AddDays(7)),
+                ("linkLabelP1m_LinkClicked", d => d.AddMonths(1)),
+                ("linkLabelM1m_LinkClicked", d => d.AddMonths(-1)),
+                ("linkLabelM1w_LinkClicked", d => d.AddDays(-7)),
+                ("linkLabelM1d_LinkClicked", d => d.AddDays(-1)),
+                ("linkLabelToday_LinkClicked", d => DateTime.Today),
             };
+            DateTime expected = DateTime.Today;
             foreach (var step in steps)
             {
                 Host.Call(form, step.Handler, null, null);
-                Assert.Equal(Shown(step.Expected), Text(form, "labelDate"));
+                expected = step.Move(expected);
+                Assert.Equal(Shown(expected), Text(form, "labelDate"));
             }
             Host.Call(form, "linkLabelP1w_LinkClicked", null, null);
             Host.Call(form, "labelDate_Click", null, EventArgs.Empty);
-            Assert.Equal(Shown(today), Text(form, "labelDate"));
+            Assert.Equal(Shown(DateTime.Today), Text(form, "labelDate"));
         }
     }
 
