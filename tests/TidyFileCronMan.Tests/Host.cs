@@ -39,9 +39,16 @@ internal static class Host
     [DllImport("__Internal")]
     private static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
-    public static void SetArgs(params string[] args)
+    /// <summary>
+    /// Opens a program's Form1 as the program is started: with the given arguments after its own path.
+    /// </summary>
+    public static T Start<T>(params string[] args) where T : Form, new()
     {
-        mono_runtime_set_main_args(args.Length, args);
+        string[] argv = new[] { typeof(T).Assembly.Location }.Concat(args).ToArray();
+        mono_runtime_set_main_args(argv.Length, argv);
+        T form = new T();
+        form.Show();
+        return form;
     }
 
     public static T Field<T>(object form, string name)

@@ -9,10 +9,7 @@ public class ManagerTests
 {
     private static Form1 Start()
     {
-        Host.SetArgs(typeof(Form1).Assembly.Location);
-        Form1 form = new Form1();
-        form.Show();
-        return form;
+        return Host.Start<Form1>();
     }
 
     private static string[] Grid(Form1 form)

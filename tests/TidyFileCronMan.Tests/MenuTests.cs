@@ -8,10 +8,7 @@ public class MenuTests
     /// <summary>Opens the Menu as the right-click entry starts it: with the file as its one argument.</summary>
     private static Form1 Start(params string[] args)
     {
-        Host.SetArgs(new[] { typeof(Form1).Assembly.Location }.Concat(args).ToArray());
-        Form1 form = new Form1();
-        form.Show();
-        return form;
+        return Host.Start<Form1>(args);
     }
 
     private static string Text(Form1 form, string control)
