@@ -225,12 +225,13 @@ namespace TidyFileCronMan
 
                 RegistryKey subkey = root.OpenSubKey(path, true);
 
-                RegistryKey k = subkey.CreateSubKey("Schedule Delete - Tidy File Cron Man", true);
+                // The created keys are closed when the try block ends, also when a write throws.
+                using RegistryKey k = subkey.CreateSubKey("Schedule Delete - Tidy File Cron Man", true);
                 k.SetValue("Vendor/TidyFileCronman", timestamp);
                 k.SetValue("icon","C:\\windows\\system32\\shell32.dll,131");
 
                 // Add command
-                RegistryKey k_command = k.CreateSubKey("command", true);
+                using RegistryKey k_command = k.CreateSubKey("command", true);
                 // Explorer replaces "%1" with the right-clicked file, and the quotes keep a path
                 // with spaces as one argument. IsRCMPresent looks for this executable name.
                 k_command.SetValue("", "C:\\Program Files\\TidyFileCronMan\\Menu\\TidyFileCronManMenu.exe  \"%1\"");
@@ -410,7 +411,7 @@ namespace TidyFileCronMan
             }
             catch (Exception ex)
             {
-                
+                MessageBox.Show("Error: " + ex.Message.ToString());
             }
 
         }
@@ -448,26 +449,46 @@ namespace TidyFileCronMan
 
 
             // Only three-field lines are written back, so blank and malformed lines leave the
-            // file. Every line whose path equals fn is dropped, duplicates included.
-            foreach (string s0 in sa)
+            // file; the path is the last field and keeps its commas. Every line whose path equals
+            // fn is dropped, duplicates included. A failed log write is passed on only after every
+            // other line is written and the list is closed.
+            Exception logError = null;
+            try
             {
-                string s = s0.Trim();
-                string[] fields = s.Split(',');
-
-                if (fields.Length == 3)
+                foreach (string s0 in sa)
                 {
-                    if (fields[COL_SRCFILE] != fn)
-                    {
-                        sw.WriteLine(s);
-                    }
-                    else
-                    {
-                        Logger("Removed", s);
-                    }
-                }
+                    string s = s0.Trim();
+                    string[] fields = s.Split(new char[] { ',' }, 3);
 
+                    if (fields.Length == 3)
+                    {
+                        if (fields[COL_SRCFILE] != fn)
+                        {
+                            sw.WriteLine(s);
+                        }
+                        else
+                        {
+                            try
+                            {
+                                Logger("Removed", s);
+                            }
+                            catch (Exception ex)
+                            {
+                                logError = ex;
+                            }
+                        }
+                    }
+
+                }
             }
-            sw.Close();
+            finally
+            {
+                sw.Close();
+            }
+            if (logError != null)
+            {
+                throw logError;
+            }
             return true;
         }
 
@@ -565,8 +586,9 @@ namespace TidyFileCronMan
                 webRequest.ContentType = "x-www-form-urlencoded";
                 webRequest.KeepAlive = false;
 
-                var webResponse = webRequest.GetResponse();
-                var objStream = webResponse.GetResponseStream();
+                // Disposed when the try block ends, also when a read times out and throws.
+                using var webResponse = webRequest.GetResponse();
+                using var objStream = webResponse.GetResponseStream();
 
                 var buffer = new byte[128100];
                 objStream.ReadTimeout = 500;

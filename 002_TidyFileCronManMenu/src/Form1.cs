@@ -129,6 +129,10 @@ namespace TidyFileCronManMenu
         		// Write row in form thats compatible with TidyFileCronMan list
         		string d =  date1.ToString("yyyy-MM-dd");
         		sw.WriteLine(d + ",Delete," + fn);
+        		// Closing writes the row out, so a failed write is caught below and is neither
+        		// logged nor reported as added.
+        		sw.Close();
+        		rc=true;
           	}
           	catch( Exception e )
           	{
@@ -136,12 +140,9 @@ namespace TidyFileCronManMenu
           		MessageBox.Show("Error M103: "+e.Message.ToString());
           	}
 
-          	// A non-null writer means the row was written, so it is logged and reported as added.
-          	if ( sw!=null )
+          	if ( rc )
           	{
           		Logger("Added",date1,fn);
-          		sw.Close();
-          		rc=true;
           	}
           	return rc;
         }
@@ -181,29 +182,48 @@ namespace TidyFileCronManMenu
          		return false;
          	}
 
-        	foreach( string line in lines)
+        	// A failed log write is passed on only after every other row is written and the list is closed.
+        	Exception logError=null;
+        	try
         	{
-        		// Trim drops the '\r' left by splitting CRLF text on '\n'; rows without exactly
-        		// three fields, such as the blank last line, are not copied back.
-        		string line2 = line.Trim();
-	         	string[] ar = line2.Split(',');
-	         	if ( ar.Length == 3)
-	         	{
-	         		// if (this item) - DO NOT write it - Thats how to REMOVE
-	         		// Only copy lines that have no match
-	         		if ( ar[2] != fn)
-	         		{
-	         			sw.WriteLine(line2); // so copy line to new file
-	         		}
-	         		else
-	         		{
-	         			Logger("Removed",line2);
-	         		}	         		
-	         	}    
-			}
-
-			// write new file - skip this item that we are removing
-    	sw.Close();
+        		foreach( string line in lines)
+        		{
+        			// Trim drops the '\r' left by splitting CRLF text on '\n'; rows without exactly
+        			// three fields, such as the blank last line, are not copied back. The path is the
+        			// last field and keeps its commas.
+        			string line2 = line.Trim();
+        			string[] ar = line2.Split(new char[] { ',' }, 3);
+        			if ( ar.Length == 3)
+        			{
+        				// if (this item) - DO NOT write it - Thats how to REMOVE
+        				// Only copy lines that have no match
+        				if ( ar[2] != fn)
+        				{
+        					sw.WriteLine(line2); // so copy line to new file
+        				}
+        				else
+        				{
+        					try
+        					{
+        						Logger("Removed",line2);
+        					}
+        					catch (Exception e)
+        					{
+        						logError=e;
+        					}
+        				}
+        			}
+        		}
+        	}
+        	finally
+        	{
+        		// write new file - skip this item that we are removing
+        		sw.Close();
+        	}
+        	if ( logError!=null )
+        	{
+        		throw logError;
+        	}
       return true;
     }
 

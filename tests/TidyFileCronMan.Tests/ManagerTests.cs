@@ -69,9 +69,15 @@ public class ManagerTests
         {
             Select(form, "/tmp/a.txt");
             Host.Field<Button>(form, "buttonRemove").PerformClick();
-            Assert.Equal(new[] { "2026-01-02,Keep,/tmp/b.txt", "2026-01-04,Delete,/tmp/e.txt" }, File.ReadAllLines(Host.ListFile));
+            Assert.Equal(new[] { "2026-01-02,Keep,/tmp/b.txt", "2026-01-03,Delete,/tmp/c,d.txt", "2026-01-04,Delete,/tmp/e.txt" }, File.ReadAllLines(Host.ListFile));
             Assert.Equal(new[] { "2026-01-04,Delete,/tmp/e.txt" }, Grid(form));
             Assert.Equal(3, Host.Log().Split('\n').Count(l => l.Contains("==> Removed ") && l.EndsWith(",/tmp/a.txt")));
+
+            // A log that cannot be written fails the removal only after the rest of the list is saved.
+            File.Delete(Host.LogFile);
+            Directory.CreateDirectory(Host.LogFile);
+            Assert.Throws<System.Reflection.TargetInvocationException>(() => Host.Call(form, "RemoveFileFromList", "/tmp/b.txt"));
+            Assert.Equal(new[] { "2026-01-03,Delete,/tmp/c,d.txt", "2026-01-04,Delete,/tmp/e.txt" }, File.ReadAllLines(Host.ListFile));
         }
     }
 

@@ -113,7 +113,7 @@ public class MenuTests
         Form1 form = Start(File1);
         Host.Call(form, "linkLabelM1d_LinkClicked", null, null);
         Host.Field<Button>(form, "buttonOK").PerformClick();
-        Assert.Equal(new[] { "2026-01-02,Keep,/tmp/b.txt", "2026-01-04,Delete,/tmp/e.txt",
+        Assert.Equal(new[] { "2026-01-02,Keep,/tmp/b.txt", "2026-01-03,Delete,/tmp/c,d.txt", "2026-01-04,Delete,/tmp/e.txt",
             DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + ",Delete," + File1 }, File.ReadAllLines(Host.ListFile));
         Assert.True(form.IsDisposed);
     }
