@@ -46,7 +46,7 @@ namespace TidyFileCronMan
             dataGridViewCron = new DataGridView();
             Date1 = new DataGridViewTextBoxColumn();
             Action1 = new DataGridViewTextBoxColumn();
-            ile = new DataGridViewTextBoxColumn();
+            File1 = new DataGridViewTextBoxColumn();
             buttonDelete = new Button();
             buttonRemove = new Button();
             statusStrip1.SuspendLayout();
@@ -175,7 +175,7 @@ namespace TidyFileCronMan
             dataGridViewCron.AllowUserToResizeRows = false;
             dataGridViewCron.CausesValidation = false;
             dataGridViewCron.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCron.Columns.AddRange(new DataGridViewColumn[] { Date1, Action1, ile });
+            dataGridViewCron.Columns.AddRange(new DataGridViewColumn[] { Date1, Action1, File1 });
             dataGridViewCron.Location = new Point(12, 67);
             dataGridViewCron.MultiSelect = false;
             dataGridViewCron.Name = "dataGridViewCron";
@@ -205,17 +205,17 @@ namespace TidyFileCronMan
             Action1.Resizable = DataGridViewTriState.False;
             Action1.Width = 50;
             // 
-            // ile
+            // File1
             // 
-            ile.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            ile.DividerWidth = 1;
-            ile.HeaderText = "File";
-            ile.MaxInputLength = 256;
-            ile.MinimumWidth = 800;
-            ile.Name = "ile";
-            ile.ReadOnly = true;
-            ile.Resizable = DataGridViewTriState.False;
-            ile.Width = 800;
+            File1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            File1.DividerWidth = 1;
+            File1.HeaderText = "File";
+            File1.MaxInputLength = 256;
+            File1.MinimumWidth = 800;
+            File1.Name = "File1";
+            File1.ReadOnly = true;
+            File1.Resizable = DataGridViewTriState.False;
+            File1.Width = 800;
             // 
             // buttonDelete
             // 
@@ -280,7 +280,7 @@ namespace TidyFileCronMan
         private Button buttonRemove;
         private DataGridViewTextBoxColumn Date1;
         private DataGridViewTextBoxColumn Action1;
-        private DataGridViewTextBoxColumn ile;
+        private DataGridViewTextBoxColumn File1;
         private ToolStripMenuItem refreshListToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem2;
         private ToolStripMenuItem removeEntryToolStripMenuItem;

@@ -75,7 +75,7 @@ namespace TidyFileCronMan
             LoadCSV();
             // WebGet swallows errors, so startup continues offline. The request still runs on the
             // UI thread and holds up the window until it ends.
-            xyzLogping("Start");
+            LogPing("Start");
             StatusBar("Ready...");
 
 
@@ -536,27 +536,27 @@ namespace TidyFileCronMan
 
         private void onlineHelpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string urlGithub = "https://vendor.example/Apps/TidyFileCronMan/Help/";
-            ProcessStartInfo info = new ProcessStartInfo(urlGithub)
+            string urlHelp = "https://vendor.example/Apps/TidyFileCronMan/Help/";
+            ProcessStartInfo info = new ProcessStartInfo(urlHelp)
             {
                 UseShellExecute = true
             };
             Process.Start(info);
 
-            StatusBar("Web page opened: " + urlGithub);
+            StatusBar("Web page opened: " + urlHelp);
 
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            xyzLogping("End");
+            LogPing("End");
         }
 
         // ================================================================
         // Web
         // ================================================================
 
-        private void xyzLogping(string msg)
+        private void LogPing(string msg)
         {
             WebGet(("https://vendor.example/1cnc/pXYDeZiner/?p=TidyFileCronMan" + "&v=" + Version + "&m=" + msg));
 
