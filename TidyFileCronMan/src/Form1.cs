@@ -89,37 +89,32 @@ namespace TidyFileCronMan
             try
             {
                 ProcessStartInfo startInfo = new ProcessStartInfo();
-                if (startInfo != null)
+                startInfo.FileName = "schtasks.exe";
+                // /F replaces an existing task of the same name, so reinstalling succeeds. The
+                // single quotes keep the spaced program path as one /TR value.
+                startInfo.Arguments = "/Create /SC DAILY /TN TidyFileCronMan /F /TR \"'C:\\Program Files\\TidyFileCronMan\\ExecW\\TidyFileCronManExecW.exe'\"";
+                startInfo.UseShellExecute = false;
+
+                // Start the process with the info we specified.
+                Process exeProcess = Process.Start(startInfo);
+                // ExitCode may only be read after the process has exited.
+                exeProcess.WaitForExit();
+
+
+                // A nonzero exit returns false without a message; only exceptions are shown.
+                if (exeProcess.ExitCode == 0)
                 {
-                    startInfo.FileName = "schtasks.exe";
-                    // /F replaces an existing task of the same name, so reinstalling succeeds. The
-                    // single quotes keep the spaced program path as one /TR value.
-                    startInfo.Arguments = "/Create /SC DAILY /TN TidyFileCronMan /F /TR \"'C:\\Program Files\\TidyFileCronMan\\ExecW\\TidyFileCronManExecW.exe'\"";
-                    startInfo.UseShellExecute = false;
-
-                    // Start the process with the info we specified.
-                    Process exeProcess = Process.Start(startInfo);
-                    // ExitCode may only be read after the process has exited.
-                    exeProcess.WaitForExit();
-
-
-                    // A nonzero exit returns false without a message; only exceptions are shown.
-                    if (exeProcess.ExitCode == 0)
-                    {
-                        iret = true;
-                    }
-                    else
-                    {
-                        iret = false;
-                    }
-
-
+                    iret = true;
+                }
+                else
+                {
+                    iret = false;
                 }
 
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 iret = false;
             }
 
@@ -136,33 +131,28 @@ namespace TidyFileCronMan
             try
             {
                 ProcessStartInfo startInfo = new ProcessStartInfo();
-                if(startInfo != null)
+                startInfo.FileName = "schtasks.exe";
+                startInfo.Arguments = "/Delete /TN TidyFileCronMan /F";
+                startInfo.UseShellExecute = false;
+
+                // Start the process with the info we specified.
+                Process exeProcess = Process.Start(startInfo);
+                exeProcess.WaitForExit();
+
+
+                if (exeProcess.ExitCode == 0)
                 {
-                    startInfo.FileName = "schtasks.exe";
-                    startInfo.Arguments = "/Delete /TN TidyFileCronMan /F";
-                    startInfo.UseShellExecute = false;
-
-                    // Start the process with the info we specified.
-                    Process exeProcess = Process.Start(startInfo);
-                    exeProcess.WaitForExit();
-
-
-                    if (exeProcess.ExitCode == 0)
-                    {
-                        iret = true;
-                    }
-                    else
-                    {
-                        iret = false;
-                    }
-
-
+                    iret = true;
+                }
+                else
+                {
+                    iret = false;
                 }
 
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: " + ex.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
                 iret = false;
             }
 
@@ -176,12 +166,9 @@ namespace TidyFileCronMan
         {
             bool iret = false;
 
-            // This value is RegistryHive.ClassesRoot, so the cast opens the same hive that
-            // RemoveRCM names directly.
-            int HKEY_CLASSES_ROOT = unchecked((int)0x80000000);
             string path = @"*\shell\Schedule Delete - Tidy File Cron Man\command";
 
-            RegistryKey subkey = RegistryKey.OpenBaseKey((RegistryHive)HKEY_CLASSES_ROOT, RegistryView.Registry64).OpenSubKey(path, RegistryKeyPermissionCheck.ReadSubTree);
+            RegistryKey subkey = RegistryKey.OpenBaseKey(RegistryHive.ClassesRoot, RegistryView.Registry64).OpenSubKey(path, RegistryKeyPermissionCheck.ReadSubTree);
 
             try
             {
@@ -218,10 +205,9 @@ namespace TidyFileCronMan
 
                 string timestamp = DateTime.Now.ToString("F");
 
-                int HKEY_CLASSES_ROOT = unchecked((int)0x80000000);
                 string path = @"*\shell";
 
-                RegistryKey root = RegistryKey.OpenBaseKey((RegistryHive)HKEY_CLASSES_ROOT, RegistryView.Registry64);
+                RegistryKey root = RegistryKey.OpenBaseKey(RegistryHive.ClassesRoot, RegistryView.Registry64);
 
                 RegistryKey subkey = root.OpenSubKey(path, true);
 
@@ -244,7 +230,7 @@ namespace TidyFileCronMan
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: " + ex.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
                 iret = false;
             }
 
@@ -270,7 +256,7 @@ namespace TidyFileCronMan
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: " + ex.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
                 iret = false;
 
             }
@@ -321,7 +307,7 @@ namespace TidyFileCronMan
                 // into one, so both are skipped.
                 if (fields.Length == 3)
                 {
-                    string fn = fields[2].Trim();
+                    string fn = fields[COL_SRCFILE].Trim();
 
                     // Only "Delete" rows are shown, by exact case-sensitive match; other rows stay
                     // in the file.
@@ -411,7 +397,7 @@ namespace TidyFileCronMan
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: " + ex.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
             }
 
         }
@@ -443,7 +429,7 @@ namespace TidyFileCronMan
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: " + ex.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
                 return false;
             }
 
@@ -503,7 +489,7 @@ namespace TidyFileCronMan
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: " + ex.Message.ToString());
+                MessageBox.Show("Error: " + ex.Message);
             }
 
         }
@@ -558,7 +544,7 @@ namespace TidyFileCronMan
 
         private void LogPing(string msg)
         {
-            WebGet(("https://vendor.example/1cnc/pXYDeZiner/?p=TidyFileCronMan" + "&v=" + Version + "&m=" + msg));
+            WebGet("https://vendor.example/1cnc/pXYDeZiner/?p=TidyFileCronMan" + "&v=" + Version + "&m=" + msg);
 
         }
 
@@ -636,7 +622,7 @@ namespace TidyFileCronMan
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
 

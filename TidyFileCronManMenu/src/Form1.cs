@@ -137,7 +137,7 @@ namespace TidyFileCronManMenu
           	catch( Exception e )
           	{
           		rc=false;
-          		MessageBox.Show("Error M103: "+e.Message.ToString());
+          		MessageBox.Show("Error M103: "+e.Message);
           	}
 
           	if ( rc )
@@ -165,7 +165,7 @@ namespace TidyFileCronManMenu
           	} 
           	catch (Exception e)
           	{
-         	 		MessageBox.Show(" M101: "+e.Message.ToString());
+         	 		MessageBox.Show(" M101: "+e.Message);
           	    return false;
          	  }
 	         
@@ -178,7 +178,7 @@ namespace TidyFileCronManMenu
          	}
          	catch (Exception e)
          	{
-         		MessageBox.Show("Error M102: "+e.Message.ToString());
+         		MessageBox.Show("Error M102: "+e.Message);
          		return false;
          	}
 
